@@ -1,0 +1,6 @@
+public enum AppStore
+{
+    ANDROID,
+    IOS,
+    EDITOR
+}

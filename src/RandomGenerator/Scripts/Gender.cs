@@ -1,0 +1,9 @@
+namespace RandomGenerator.Scripts
+{
+    public enum Gender
+    {
+        Neutral,
+        Male,
+        Female
+    }
+}

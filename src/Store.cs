@@ -1,0 +1,7 @@
+/// <summary>Defines all the store types.</summary>
+public enum Store
+{
+    Google,
+    Amazon,
+    IOS
+}
