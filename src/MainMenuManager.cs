@@ -170,10 +170,24 @@ public class MainMenuManager : MonoBehaviour
 
   public void RemoveAds()
   {
+    if (Billing.Service.Purchase("no_ads"))
+    {
+      AdsRemoved();
+    }
   }
 
   public void RestorePurchase()
   {
+    if (Billing.Service.Restore("no_ads"))
+    {
+      AdsRemoved();
+    }
+  }
+
+  private void AdsRemoved()
+  {
+    PlayerPrefs.SetInt("NoAds", 1);
+    GameObject.Find("Button No Ads").SetActive(false);
   }
 
   public void BeginGame()

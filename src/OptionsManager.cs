@@ -14,6 +14,8 @@ public class OptionsManager : MonoBehaviour
     void Start()
     {
         qualityNames = QualitySettings.names;
+        if (PlayerPrefs.GetInt("CustomQuality") == 1)
+            QualitySettings.SetQualityLevel(PlayerPrefs.GetInt("QualityLevel"), true);
 
         UpdateAudioLabel();
         UpdateControlsLabel();

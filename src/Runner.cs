@@ -183,6 +183,12 @@ public class Runner : MonoBehaviour
             FinishBoost();
         }
 
+        foreach (var walker in GameObject.FindGameObjectsWithTag("Walker"))
+        {
+            if (Vector3.Distance(transform.position, walker.transform.position) <= aggroRadius && HasLineOfSight(walker.transform))
+                Scare(walker);
+        }
+
         if (Controllable)
         {
             HandleInput();

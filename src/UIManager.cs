@@ -225,6 +225,10 @@ public class UIManager : MonoBehaviour
 
   public void ShowAd()
   {
+    if (PlayerPrefs.GetInt("NoAds") != 1)
+    {
+      Ads.Show();
+    }
   }
 
   public void HideBoost()
@@ -234,5 +238,10 @@ public class UIManager : MonoBehaviour
 
   public void RemoveAds()
   {
+    if (Billing.Service.Purchase("no_ads"))
+    {
+      PlayerPrefs.SetInt("NoAds", 1);
+      buttonNoAds.SetActive(false);
+    }
   }
 }

@@ -56,7 +56,7 @@ namespace RandomGenerator.Scripts
 
     public Tuple<string, IEnumerable<PartDefinition>>[] Formats { get; protected set; }
 
-    public DefinitionFormat(string name, Tuple<string, IEnumerable<PartDefinition>>[] formats)
+    public DefinitionFormat(string name, params Tuple<string, IEnumerable<PartDefinition>>[] formats)
     {
       Name = name;
       Formats = formats;

@@ -21,6 +21,17 @@ namespace RandomGenerator.Scripts
   }
 
   /// <summary>
+  /// Factory for the pair, so Tuple.Create inside this namespace builds this Tuple, not System.Tuple.
+  /// </summary>
+  public static class Tuple
+  {
+    public static Tuple<T, T1> Create<T, T1>(T item1, T1 item2)
+    {
+      return new Tuple<T, T1>(item1, item2);
+    }
+  }
+
+  /// <summary>
   /// Immutable triple with the same read-only pattern as the pair.
   /// </summary>
   public struct Tuple<T, T1, T2>

@@ -60,7 +60,7 @@ namespace RandomGenerator.Sample.Scripts
             {
                 var format = definition.DefinitionFormats.First(d => d.Name == "Gender Forename Surname");
 
-                text.text = "Elf " + type + ": " + NameFormatter.ToTitleCase(definition.Generate(m_random, format, null));
+                text.text = "Elf " + type + ": " + NameFormatter.ToTitleCase(definition.Generate(m_random, format, type));
             }
         }
     }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using RandomGenerator.Scripts.Generator;
 
 namespace RandomGenerator.Scripts.ComonGenerators
 {
@@ -208,7 +207,7 @@ namespace RandomGenerator.Scripts.ComonGenerators
                     "zebu"
                 }
             }
-        }, minWords: 2);
+        }, minWordLength: 2);
 
         /// <summary>
         /// The fish defintion
@@ -343,7 +342,7 @@ namespace RandomGenerator.Scripts.ComonGenerators
                     "yellowtail snapper"
                 }
             }
-        }, minWords: 2);
+        }, minWordLength: 2);
 
         /// <summary>
         /// The snake definition
@@ -393,7 +392,7 @@ namespace RandomGenerator.Scripts.ComonGenerators
                     "water cobra"
                 }
             }
-        }, minWords: 2);
+        }, minWordLength: 2);
 
         /// <summary>
         /// The bird definition
@@ -540,7 +539,7 @@ namespace RandomGenerator.Scripts.ComonGenerators
                     "yellow-naped amazon"
                 }
             }
-        }, minWords: 2);
+        }, minWordLength: 2);
 
         /// <summary>
         /// The dinosaur definition
@@ -2005,7 +2004,7 @@ namespace RandomGenerator.Scripts.ComonGenerators
                     "zupaysaurus"
                 }
             }
-        }, Mode.Markov, minWords: 3);
+        }, Mode.Markov, minWordLength: 3);
         
         /// <summary>
         /// Create a commmon animal generator
@@ -2028,7 +2027,7 @@ namespace RandomGenerator.Scripts.ComonGenerators
             // format string; otherwise the second part's output is never inserted. If a format
             // names an index with no matching part, the placeholder has no argument to fill it.
             // The "Dinosaurus" entry is built from the only part definition that passes
-            // Mode.Markov and minWords: 3. The other four use the default mode and minWords: 2.
+            // Mode.Markov and minWordLength: 3. The other four use the default mode and minWordLength: 2.
             // Its output therefore follows a different path from the plain list picks, even though
             // its format is written the same way. The order of the entries sets the order in which
             // the formats appear in this array.

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using RandomGenerator.Names;
 
 namespace RandomGenerator.Scripts.PlanetGenerators
 {
@@ -47,6 +46,6 @@ namespace RandomGenerator.Scripts.PlanetGenerators
                     }
                 }
             },
-            Mode.MarkovOrItem, ruleRandom: 16, markovMode: MarkovMode.Word, markovRandom: 2);
+            Mode.MarkovOrItem, maxMarkovLength: 16, markovMode: MarkovMode.Word, minWordLength: 2);
     }
 }
