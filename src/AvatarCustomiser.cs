@@ -20,12 +20,10 @@ public class AvatarCustomiser : MonoBehaviour
   [SerializeField]
   private Transform[] decorationLocations;
 
-  private Color teamColour;
   private GameObject decoration;
 
   public void SetTeamColour(Color colour)
   {
-    teamColour = colour;
     teamRenderer.material.color = colour;
   }
 
@@ -67,7 +65,7 @@ public class AvatarCustomiser : MonoBehaviour
   {
     if (decoration != null)
     {
-      decoration.GetComponent<Renderer>().material.color = teamColour;
+      decoration.GetComponent<Renderer>().material.color = teamRenderer.material.color;
     }
   }
 }
