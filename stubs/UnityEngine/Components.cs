@@ -61,7 +61,9 @@ namespace UnityEngine
 
   public class ParticleSystem : Component
   {
-    public void Play() { }
+    public bool isPlaying { get; private set; }
+
+    public void Play() => isPlaying = true;
   }
 
   public class Material
