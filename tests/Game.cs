@@ -44,6 +44,9 @@ public sealed class Game : IDisposable
 
   public static int Int(string key) => PlayerPrefs.GetInt(key);
 
+  public static GameObject Child(Component parent, string name) =>
+    Enumerable.Range(0, parent.transform.childCount).Select(i => parent.transform.GetChild(i).gameObject).First(o => o.name == name);
+
   public static string Selected => EventSystem.current.currentSelectedGameObject?.name;
 
   public static string LastSound(string name) => Engine.Played(Get<AudioSource>(name)).LastOrDefault()?.name;
