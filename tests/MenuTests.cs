@@ -227,4 +227,22 @@ public class MenuTests
       Billing.Service = new Billing();
     }
   }
+
+  [Fact]
+  public void PaidBillingRemovesTheAdsAtGameOver()
+  {
+    Billing.Service = new PaidBilling();
+    try
+    {
+      using var game = new Game("Game Scene");
+      Get<GameManager>("Game Manager").SecondsLeft = 1;
+      game.Do("wait 1", "click Button No Ads");
+      Assert.Equal(1, Int("NoAds"));
+      Assert.Null(Find("Button No Ads"));
+    }
+    finally
+    {
+      Billing.Service = new Billing();
+    }
+  }
 }

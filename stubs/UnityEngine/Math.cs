@@ -21,7 +21,6 @@ namespace UnityEngine
     public static Vector2 operator -(Vector2 a, Vector2 b) => new Vector2(a.x - b.x, a.y - b.y);
     public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
     public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0);
-    public override string ToString() => $"({x:F2}, {y:F2})";
   }
 
   public struct Vector3
@@ -90,8 +89,6 @@ namespace UnityEngine
     {
       return Axis(0, 1, 0, euler.y) * Axis(1, 0, 0, euler.x) * Axis(0, 0, 1, euler.z);
     }
-
-    public static Quaternion Euler(float x, float y, float z) => Euler(new Vector3(x, y, z));
 
     public Vector3 eulerAngles
     {
@@ -186,8 +183,6 @@ namespace UnityEngine
       var p = q * new Quaternion(v.x, v.y, v.z, 0) * Inverse(q);
       return new Vector3(p.x, p.y, p.z);
     }
-
-    public override string ToString() => eulerAngles.ToString();
 
     private static Quaternion Axis(float ax, float ay, float az, float degrees)
     {
