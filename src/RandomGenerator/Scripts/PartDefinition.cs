@@ -47,15 +47,11 @@ namespace RandomGenerator.Scripts
                 return items[random.Next(items.Length)];
             }
 
-            IGenerator generator;
-            lock (m_generators)
+            if (!m_generators.TryGetValue(key, out var generator))
             {
-                if (!m_generators.TryGetValue(key, out generator))
-                {
-                    var builder = new MarkovGeneratorBuilder(random, m_markovMode, m_minWordLength, m_maxMarkovLength);
-                    builder.Teach(items);
-                    m_generators[key] = generator = builder.ToGenerator();
-                }
+                var builder = new MarkovGeneratorBuilder(random, m_markovMode, m_minWordLength, m_maxMarkovLength);
+                builder.Teach(items);
+                m_generators[key] = generator = builder.ToGenerator();
             }
 
             return generator.Generate();
