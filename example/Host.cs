@@ -38,13 +38,13 @@ public class Host
           Engine.Run(Number(numbers[0]));
           return "";
         case "click":
-          var button = Find(argument)?.GetComponent<Button>();
+          var button = GameObject.Find(argument)?.GetComponent<Button>();
           if (button == null)
             return $"error: no button '{argument}'\n";
           button.onClick.Invoke();
           break;
         case "hover":
-          var target = Find(argument);
+          var target = GameObject.Find(argument);
           if (target == null)
             return $"error: no object '{argument}'\n";
           foreach (var handler in target.GetComponents<IPointerEnterHandler>())
@@ -83,8 +83,6 @@ public class Host
   }
 
   private static float Number(string text) => float.Parse(text, CultureInfo.InvariantCulture);
-
-  private static GameObject Find(string name) => GameObject.Find(name);
 
   // The scene's name, then every active object with what it shows.
   public static string Show()
