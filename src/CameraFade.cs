@@ -71,7 +71,7 @@ public class CameraFade : MonoBehaviour
   void OnGUI()
   {
     // if the screen overlay's color isn't at its target color, then do the gradual fade.
-    if (m_CurrentScreenOverlayColor != m_TargetScreenOverlayColor)
+    if (m_CurrentScreenOverlayColor != m_TargetScreenOverlayColor && Event.current.type == EventType.Repaint)
     {
       // check if the difference between the current color and the target color is very small.
       // only then we set the current color to the target color, and stop fading.

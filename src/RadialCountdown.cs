@@ -31,6 +31,7 @@ public class RadialCountdown : MonoBehaviour
     else
     {
       notifyObject.SendMessage(notifyMethod);
+      enabled = false;
     }
 
   }

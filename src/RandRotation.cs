@@ -20,9 +20,9 @@ public class RandRotation : MonoBehaviour
             rand = Mathf.Round(rand / 90f) * 90;
         }
 
-        var finalX = x ? rand : transform.rotation.x;
-        var finalY = y ? rand : transform.rotation.y;
-        var finalZ = z ? rand : transform.rotation.z;
+        var finalX = x ? rand : 0;
+        var finalY = y ? rand : 0;
+        var finalZ = z ? rand : 0;
         transform.Rotate(new Vector3(finalX, finalY, finalZ));
     }
 }

@@ -118,6 +118,16 @@ namespace UnityEngine
     public static void Label(Rect position, Texture image, GUIStyle style) => Engine.Drawn.Add(image);
   }
 
+  // The event OnGUI runs for; the stand-in calls OnGUI once a frame, to repaint.
+  public class Event
+  {
+    public static Event current { get; } = new Event();
+
+    public EventType type => EventType.Repaint;
+  }
+
+  public enum EventType { Repaint }
+
   public static class Gizmos
   {
     public static Color color { get; set; }

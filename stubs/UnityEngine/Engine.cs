@@ -236,7 +236,7 @@ namespace UnityEngine
 
     private static void Each(string methodName)
     {
-      foreach (var behaviour in Behaviours().Where(b => b.started && b.gameObject.activeInHierarchy && !b.gameObject.destroyed))
+      foreach (var behaviour in Behaviours().Where(b => b.started && b.enabled && b.gameObject.activeInHierarchy && !b.gameObject.destroyed))
         Call(behaviour, methodName);
     }
 

@@ -131,6 +131,8 @@ namespace UnityEngine
   {
     internal bool started;
 
+    public bool enabled { get; set; } = true;
+
     public void Invoke(string methodName, float time) => Engine.Schedule(this, () => Engine.Call(this, methodName), time, -1);
 
     public void InvokeRepeating(string methodName, float time, float repeatRate) => Engine.Schedule(this, () => Engine.Call(this, methodName), time, repeatRate);

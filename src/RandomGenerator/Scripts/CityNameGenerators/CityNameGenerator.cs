@@ -53,7 +53,7 @@ namespace RandomGenerator.Scripts.CityNameGenerators {
                     "zagreb", "abidjan", "adana", "adelaide", "agra", "ahmedabad", "aleppo", "alexandria", "allahabad", "almaty", "anqiu",
                     "anshan", "asansol", "asuncion", "atlanta", "auckland", "baku", "baltimore", "bamako", "bandung",
                     "bangalore", "baotou", "barcelona", "barranquilla", "bazhong", "beiliu",
-                    "belém", "bhopal", "bijie", "birmingham ", "bonn", "boston", "bozhou", "brisbane", "bursa", "busan", "calgary", "cali", "caloocan", "campinas", "casablanca",
+                    "belém", "bhopal", "bijie", "birmingham", "bonn", "boston", "bozhou", "brisbane", "bursa", "busan", "calgary", "cali", "caloocan", "campinas", "casablanca",
                     "changchun", "changde", "changsha", "changshu", "changzhou", "chelyabinsk", "chengdu", "chennai", "chicago", "chifeng",
                     "chittagong", "chongqing", "cixi", "coimbatore", "colombo", "curitiba", "córdoba", "daegu", "daejeon", "dalian", "dallas",
                     "daqing", "datong", "davao", "delhi", "dengzhou", "denver", "detroit", "dhanbad", "dingzhou", "dongguan", "dongtai", "douala", "dubai",
@@ -79,7 +79,7 @@ namespace RandomGenerator.Scripts.CityNameGenerators {
                     "tengzhou", "thane", "tianjin", "tianmen", "tianshui", "tijuana", "tongzhou", "toronto", "ulsan", "urumqi",
                     "vadodara", "valencia", "vancouver", "varanasi", "visakhapatnam", "volgograd", "weifang",
                     "wenling", "wenzhou", "wuhan", "wujin", "wuxi", "wuxian", "xian", "xiangcheng", "xiantao", "xiaoshan",
-                    "xinghua", "xintai", "xinyang", "xishan", "xuanwei", "xuzhou", "yangon ", "yantai", "yaounde", "yerevan", "yixing",
+                    "xinghua", "xintai", "xinyang", "xishan", "xuanwei", "xuzhou", "yangon", "yantai", "yaounde", "yerevan", "yixing",
                     "yiyang", "yokohama", "yongcheng", "yongchuan", "yongzhou", "yushu", "yuzhou", "zaoyang", "zaozhuang", "zhanjiang",
                     "zhengzhou", "zhongshan", "zhongxiang", "zhucheng", "zhuji", "zibo", "zigong", "ziyang", "zoucheng", "zürich"
                     }

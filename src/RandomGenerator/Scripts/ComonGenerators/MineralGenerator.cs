@@ -176,7 +176,7 @@ namespace RandomGenerator.Scripts.ComonGenerators
                         "palladium", "palygorskite", "panethite", "panguite", "papagoite", "parachrysotile", "paragonite",
                         "paralaurionite", "paramelaconite", "pararealgar", "pargasite", "parisite", "parsonsite", "parthéite", "pascoite",
                         "patrónite", "paulingite", "paulscherrerite", "pearceite", "pecoraite", "pectolite", "pelagosite", "penikisite",
-                        "penroseite", "pentagonite", "pentlandite", "perhamite", "periclase", "pericline", "peridot ", "perite", "perlite",
+                        "penroseite", "pentagonite", "pentlandite", "perhamite", "periclase", "pericline", "peridot", "perite", "perlite",
                         "perovskite", "petalite", "petzite", "pezzottaite", "pharmacolite", "pharmacosiderite", "phenakite", "phengite",
                         "phillipsite", "phlogopite", "phoenicochroite", "phosgenite", "phosphophyllite", "phosphorite", "phosphuranylite",
                         "pickeringite", "picropharmacolite", "piemontite", "pigeonite", "pimelite", "pinalite", "pinnoite", "pitchblende",
