@@ -111,7 +111,7 @@ public class Runner : MonoBehaviour
             if (UnityEngine.Random.Range(0, 4) == 0)
             {
                 //25% chance to boost after some time
-                Invoke("Boost", (float)UnityEngine.Random.Range(1, 10));
+                Invoke("Boost", UnityEngine.Random.Range(1, 10));
             }
 
             m_random = new System.Random();

@@ -118,7 +118,7 @@ public class WheelOfFortune : MonoBehaviour
 
       // t = i / n / 4 stays below 0.25, so each wait eases part of the way toward
       // notchDurationEnd. When i = 0, t = 0 and the first wait stays at 0.1 s.
-      timeInterval = Mathf.SmoothStep(timeInterval, notchDurationEnd, (float)i / (float)randomValue / 4);
+      timeInterval = Mathf.SmoothStep(timeInterval, notchDurationEnd, (float)i / randomValue / 4);
       audioSource.PlayOneShot(audioTick);
       yield return new WaitForSeconds(timeInterval);
     }
