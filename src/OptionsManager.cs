@@ -82,10 +82,9 @@ public class OptionsManager : MonoBehaviour
 
     public void ToggleQuality()
     {
-        int l = qualityNames.Length;
         int currentQuality = QualitySettings.GetQualityLevel();
         currentQuality++;
-        if (currentQuality >= l)
+        if (currentQuality >= qualityNames.Length)
             currentQuality = 0;
 
         QualitySettings.SetQualityLevel(currentQuality, true);

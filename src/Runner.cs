@@ -210,9 +210,8 @@ public class Runner : MonoBehaviour
 
             SpeedModifier = Mathf.Lerp(SpeedModifier, 1, Time.deltaTime * animBlendSpeed);
             CurrentSpeed = Speed * SpeedModifier;
-            var destination = nextWaypoint;
-            CurrentDirection = (destination - transform.position).normalized;
-            agent.SetDestination(destination);
+            CurrentDirection = (nextWaypoint - transform.position).normalized;
+            agent.SetDestination(nextWaypoint);
         }
 
         animator.SetFloat("Speed", SpeedModifier / 2);
@@ -226,7 +225,7 @@ public class Runner : MonoBehaviour
             uiManager.UpdateScore(score);
         }
 
-        uiManager.GetComponent<UIManager>().UpdatePlace();
+        uiManager.UpdatePlace();
     }
 
     public void Boost()
@@ -252,7 +251,7 @@ public class Runner : MonoBehaviour
 
         boosted = false;
         var particles = gameObject.GetComponentInChildren<ParticleSystem>();
-        particles.transform.gameObject.GetComponent<ParticleRepeater>().KillMe();
+        particles.GetComponent<ParticleRepeater>().KillMe();
     }
 
     public void Scare(GameObject go)
@@ -305,7 +304,7 @@ public class Runner : MonoBehaviour
                 {
                     SpeedModifier = Mathf.Lerp(SpeedModifier, 1, Time.deltaTime * animBlendSpeed);
                     CurrentSpeed = Speed * SpeedModifier * currentBoost;
-                    var targetPos = new Vector3(hit.point.x, hit.point.y, hit.point.z);
+                    var targetPos = hit.point;
                     var targetDir = (targetPos - transform.position);
                     var dist = targetDir.sqrMagnitude;
                     transform.LookAt(new Vector3(targetPos.x, transform.position.y, targetPos.z));

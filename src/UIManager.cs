@@ -91,8 +91,7 @@ public class UIManager : MonoBehaviour
       soundManager.PlayCountdownTick();
       labelTime.color = Color.red;
     }
-    string newLabel = string.Format("{0} SECS", secondsLeft);
-    labelTime.text = newLabel;
+    labelTime.text = string.Format("{0} SECS", secondsLeft);
   }
 
   public void UpdateScore(float score)

@@ -73,8 +73,7 @@ public class UnlockManager : MonoBehaviour
         mainMenuManager.PlayAudioUnlock();
         // Every ColourButton in the scene runs SetUp again once the gem total and unlock flag have
         // changed.
-        var colourButtons = FindObjectsOfType<ColourButton>();
-        foreach (var colourButton in colourButtons)
+        foreach (var colourButton in FindObjectsOfType<ColourButton>())
         {
           colourButton.SetUp();
         }
@@ -101,8 +100,7 @@ public class UnlockManager : MonoBehaviour
         UnlockWoolColour(desiredColour);
         mainMenuManager.UpdateTotalGems();
         mainMenuManager.PlayAudioUnlock();
-        var colourButtons = FindObjectsOfType<ColourButton>();
-        foreach (var colourButton in colourButtons)
+        foreach (var colourButton in FindObjectsOfType<ColourButton>())
         {
           colourButton.SetUp();
         }
@@ -129,8 +127,7 @@ public class UnlockManager : MonoBehaviour
         UnlockHeadColour(desiredColour);
         mainMenuManager.UpdateTotalGems();
         mainMenuManager.PlayAudioUnlock();
-        var colourButtons = FindObjectsOfType<ColourButton>();
-        foreach (var colourButton in colourButtons)
+        foreach (var colourButton in FindObjectsOfType<ColourButton>())
         {
           colourButton.SetUp();
         }

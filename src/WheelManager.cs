@@ -63,8 +63,7 @@ public class WheelManager : MonoBehaviour
     HideAllPanels();
     panelReward.SetActive(true);
 
-    Sprite rewardSprite = GetRewardSprite(reward);
-    imageReward.sprite = rewardSprite;
+    imageReward.sprite = GetRewardSprite(reward);
 
     StartCoroutine(ActivateButton(firstButtonReward));
     GetComponent<AudioSource>().PlayOneShot(audioPrize);
@@ -189,9 +188,7 @@ public class WheelManager : MonoBehaviour
     // A value of 1 means a spin is ready. Anything else shows "FREE SPIN" with the movie icon and
     // the help label.
     var canSpin = PlayerPrefs.GetInt("CanSpin") == 1;
-    var label = canSpin ? "SPIN" : "FREE SPIN";
-
-    labelSpinButton.text = label;
+    labelSpinButton.text = canSpin ? "SPIN" : "FREE SPIN";
     iconSpin.sprite = canSpin ? spriteWheel : spriteMovie;
     labelHelp.SetActive(!canSpin);
   }
@@ -200,8 +197,7 @@ public class WheelManager : MonoBehaviour
   {
     // Builds the path from the enum name, e.g. Reward.GEM5 gives "Rewards/reward_gem5".
     // Resources.Load returns null when no sprite exists there.
-    var rewardSprite = Resources.Load("Rewards/reward_" + reward.ToString().ToLower(), typeof(Sprite)) as Sprite;
-    return rewardSprite;
+    return Resources.Load("Rewards/reward_" + reward.ToString().ToLower(), typeof(Sprite)) as Sprite;
   }
 
   public void ShowWait()

@@ -65,8 +65,7 @@ public class WheelOfFortune : MonoBehaviour
     // rewardImages may hold at most 8 images, or rewards[i] throws.
     for (var i = 0; i < rewardImages.Length; i++)
     {
-      Sprite rewardSprite = wheelManager.GetRewardSprite(rewards[i]);
-      rewardImages[i].sprite = rewardSprite;
+      rewardImages[i].sprite = wheelManager.GetRewardSprite(rewards[i]);
     }
   }
 
