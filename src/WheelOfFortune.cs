@@ -26,7 +26,7 @@ public class WheelOfFortune : MonoBehaviour
 
   [SerializeField] Image[] rewardImages;
 
-  private int randomValue;              // How many times the wheel will spin
+  private int spinLength;               // How many times the wheel will spin
   private float timeInterval;
   private int finalAngle;               // Where the wheel will stop
   private AudioSource audioSource;
@@ -108,16 +108,16 @@ public class WheelOfFortune : MonoBehaviour
     coroutineAllowed = false;
 
     // The integer Range excludes its maximum, so with 20 and 30 the wheel moves 20 to 29 notches.
-    randomValue = Random.Range(spinLengthMin, spinLengthMax);
+    spinLength = Random.Range(spinLengthMin, spinLengthMax);
     timeInterval = notchDurationStart;
 
-    for (var i = 0; i < randomValue; i++)
+    for (var i = 0; i < spinLength; i++)
     {
       wheelTransform.Rotate(0, 0, rotateAmount);
 
       // t = i / n / 4 stays below 0.25, so each wait eases part of the way toward
       // notchDurationEnd. When i = 0, t = 0 and the first wait stays at 0.1 s.
-      timeInterval = Mathf.SmoothStep(timeInterval, notchDurationEnd, (float)i / randomValue / 4);
+      timeInterval = Mathf.SmoothStep(timeInterval, notchDurationEnd, (float)i / spinLength / 4);
       audioSource.PlayOneShot(audioTick);
       yield return new WaitForSeconds(timeInterval);
     }
